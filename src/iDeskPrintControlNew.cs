@@ -1524,7 +1524,7 @@ namespace fenvavik.iDesk
             }
         }
 
-        private iDeskMessageBoxControllerNew Message
+        public iDeskMessageBoxControllerNew Message
         {
             get { return messageBx; }
             set { messageBx = value; }

@@ -758,11 +758,11 @@ namespace fenvavik.iDesk
             el.lblCopies.Font = appearance.AppTextStyle1Font.getFont();
             el.lblCopies.Appearance.ForeColor = appearance.AppTextStyle1Color.getColor();
 
-            el.imaxAñadir.BackgroundImage = TryLoadBitmap(appearance.AppBtnImage_IncrementCopies);
-            el.imaxAñadir.HotTrakImage = TryLoadBitmap(appearance.AppBtnImage_IncrementCopies_ro);
+            el.zalvedorAñadir.BackgroundImage = TryLoadBitmap(appearance.AppBtnImage_IncrementCopies);
+            el.zalvedorAñadir.HotTrakImage = TryLoadBitmap(appearance.AppBtnImage_IncrementCopies_ro);
 
-            el.imaxQuitar.BackgroundImage = TryLoadBitmap(appearance.AppBtnImage_DecrementCopies);
-            el.imaxQuitar.HotTrakImage = TryLoadBitmap(appearance.AppBtnImage_DecrementCopies_ro);
+            el.zalvedorQuitar.BackgroundImage = TryLoadBitmap(appearance.AppBtnImage_DecrementCopies);
+            el.zalvedorQuitar.HotTrakImage = TryLoadBitmap(appearance.AppBtnImage_DecrementCopies_ro);
         }
         public string[] Paths
         {
@@ -962,6 +962,7 @@ namespace fenvavik.iDesk
             // because both setters write into them.
             Message = idmbc;
             view = new iDeskPrintControlNew();
+            view.Message = idmbc;
             imagesBasePath = basePath;
             Appearance = app;
             Localization = loc;
@@ -994,6 +995,7 @@ namespace fenvavik.iDesk
         {
             Message = idmbc;
             view = new iDeskPrintControlNew();
+            view.Message = idmbc;
             imagesBasePath = basePath;
             view.ImProc = improc;
             view.selectPicturesViewControl1.ImProc = improc;
@@ -1565,7 +1567,8 @@ namespace fenvavik.iDesk
 
         /// <summary>
         /// Applies the copies spin value to every visible element of enough quality when
-        /// bActualizar is true; when no visible element qualifies, the totals are left untouched.
+        /// bActualizar is true; when no visible element qualifies, the totals are left untouched
+        /// and, when applying, a warning says so.
         /// </summary>
         private void ActualizarCantides(bool bActualizar)
         {
@@ -1592,7 +1595,9 @@ namespace fenvavik.iDesk
             }
             if (!existactive)
             {
-                string message = localization.LocaleNoQualityAll;
+                // After a drop, NewImagesResolutionCheck has already named the refused pictures.
+                if (bActualizar)
+                    Message.ShowMessage(view, localization.LocaleNoQualityAll, MessageType.OK, localization.LocaleAccept);
                 return;
             }
             ActualizarVistaDeTotalesElement();
@@ -1704,7 +1709,7 @@ namespace fenvavik.iDesk
                         {
                             if (frame.ImageID == cActualChart.idi.Name)
                             {
-                                iFrameInternalID = frame.FrameNumber;
+                                iFrameInternalID = (int)frame.FrameID - 1;
                                 break;
                             }
                         }
@@ -1798,9 +1803,8 @@ namespace fenvavik.iDesk
                     newfj.PrintsRequested = cActualChart.Copias;
                     newfj.ProductAdjust = cActualChart.ProdAdjust.PaperAdjust;
 
-                    // Links to the frame's 1-based id. For a reused frame iFrameInternalID holds
-                    // FrameNumber, which is already 1-based, so adding one again gives a different
-                    // value than for new frames.
+                    // Links to the frame's 1-based id; iFrameInternalID holds the frame's 0-based
+                    // position, for a reused frame as for a new one.
                     newfj.FrameInternalID = (ulong)iFrameInternalID + 1;
                     newfj.JobInternalID = CurrentJob.JobID;
                     ff[ff.Length - 1] = newfj;
@@ -1818,11 +1822,11 @@ namespace fenvavik.iDesk
                     }
                 }
                 iTotal++;
-                if (onSetImageProgress != null)
+                if (onGetOrderProgress != null)
                 {
                     // iCount is the number of PrintCharts, while the loop walks the pnlCopies
                     // controls, so the percentage is exact only when the two counts match.
-                    onSetImageProgress((int)((float)iTotal / (float)iCount * 100));
+                    onGetOrderProgress((int)((float)iTotal / (float)iCount * 100));
                 }
                 // Keeps the UI responsive while a large order is built on the UI thread.
                 Application.DoEvents();
@@ -1872,6 +1876,8 @@ namespace fenvavik.iDesk
                 node.Expanded = true;
                 node.Tag = "Desktop";
             }
+            myPicsPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            myMusicPath = Environment.GetFolderPath(Environment.SpecialFolder.MyMusic);
             AddAndPersonalizeNode(node, "MyDocuments", localization.LocaleMyDocuments, AppTreeMyDocuments, false);
             UltraTreeNode mypc = AddAndPersonalizeNode(node, "MyPC", localization.LocaleMyPC, AppTreeMyPC, true);
             //Aquí cargamos las unidades          
@@ -2348,7 +2354,7 @@ namespace fenvavik.iDesk
 
         /// <summary>
         /// Adds to the panel and to elements only the dropped images with enough resolution; the
-        /// rest lose their images entry and are listed in a single message.
+        /// rest lose their images and PrintCharts entries and are listed in a single message.
         /// </summary>
         private void NewImagesResolutionCheck(iDeskPrintElementNew[] pelements, int cantidad)
         {
@@ -2383,6 +2389,7 @@ namespace fenvavik.iDesk
                     NonActiveImages.Add(p.ImageInfo.Name);
                     if (images.ContainsKey(element.idi.Id))
                         images.Remove(element.idi.Id);
+                    PrintCharts.Remove(element.idi.Id);
                     charpoint = charpoint + Environment.NewLine + p.ImageInfo.Name;
                     element.Copias = 0;
                 }
@@ -3215,8 +3222,8 @@ namespace fenvavik.iDesk
             }
             Message.CloseProgress2();
 
-            // The quality check runs after all images have been registered, so rejected ones stay
-            // in PrintCharts.
+            // The quality check runs after all images have been registered and removes the
+            // rejected ones again.
             NewImagesResolutionCheck(elements, (int)defaultnumberofcopies);
             ActualizarCantides(false);
             if (onNewItemsDroped != null)
