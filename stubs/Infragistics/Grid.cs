@@ -78,6 +78,11 @@ namespace Infragistics.Win.UltraWinGrid
             RowHeadersVisible = false;
             BackgroundColor = Color.White;
             BorderStyle = BorderStyle.None;
+            // Hosts size the grid for the original's heights (a 23 header, 17 a row); 20 and 18 fit
+            // the same sizes (one to three rows) and leave room for the text under Mono.
+            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            ColumnHeadersHeight = 20;
+            RowTemplate.Height = 18;
         }
 
         /// <summary>The UltraDataSource whose rows are shown.</summary>
@@ -364,6 +369,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.HeaderText = string.IsNullOrEmpty(header.Caption) ? Key : header.Caption;
             View.Visible = !hidden;
             if (width > 0) View.Width = width;
+            // AutoFitColumns keeps the widths' proportions.
+            if (width > 0) View.FillWeight = width;
         }
     }
 
