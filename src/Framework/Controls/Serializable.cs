@@ -134,7 +134,8 @@ namespace fenvavik.utils
 
     /// <summary>
     /// Property-grid editor of an image path: a file picker that stores the path relative to the
-    /// images folder (Data/Img under the program's folder) when the file lies inside it.
+    /// images folder (Images under the program's folder, the start's base path) when the file lies
+    /// inside it.
     /// </summary>
     public class RelativeFileNameEditor : UITypeEditor
     {
@@ -150,7 +151,7 @@ namespace fenvavik.utils
                 d.Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif|*.*|*.*";
                 if (d.ShowDialog() != DialogResult.OK)
                     return value;
-                string root = Path.Combine(Path.Combine(Application.StartupPath, "Data"), "Img") + Path.DirectorySeparatorChar;
+                string root = Path.Combine(Application.StartupPath, "Images") + Path.DirectorySeparatorChar;
                 string file = d.FileName;
                 return file.StartsWith(root, StringComparison.OrdinalIgnoreCase) ? file.Substring(root.Length) : file;
             }
