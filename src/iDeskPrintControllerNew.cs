@@ -909,7 +909,12 @@ namespace fenvavik.iDesk
             PrintCharts.Clear();
             view.pnlCopies.Controls.Clear();
             image_View.Clear();
+            foreach (PrintProductNew p in view.pnlProducts.Controls)
+                p.CantidadCopias = 0;
             ActualizarVistaDeTotales();
+            // The start sets Images before SelectFirst, when no size is selected to caption yet.
+            if (SelectedProduct != null)
+                ActualizarVistaDeTotalesElement();
         }
 
         public event OnStartThread OnThreadStart
@@ -2759,7 +2764,7 @@ namespace fenvavik.iDesk
                                 break;
                         }
                         print.Visible = bvisible;
-                        print.Selected = print.Selected && print.Visible;
+                        print.Selected = print.Selected && bvisible;
                     }
                 }
             }
@@ -2798,7 +2803,7 @@ namespace fenvavik.iDesk
                             }
                         }
                         print.Visible = bvisible;
-                        print.Selected = print.Selected && print.Visible;
+                        print.Selected = print.Selected && bvisible;
                     }
                 }
             }
@@ -2882,7 +2887,10 @@ namespace fenvavik.iDesk
                             found = ((fenvavik.ProductModel.Products.Print)p.ProductList[0]) == sel_print;
                         }
                         if (found)
+                        {
+                            SelectedProduct.SelectedType = p;
                             break;
+                        }
                     }
                 }
             }
@@ -2952,7 +2960,10 @@ namespace fenvavik.iDesk
                             found = ((fenvavik.ProductModel.Products.Print)p.ProductList[0]) == sel_print;
                         }
                         if (found)
+                        {
+                            SelectedProduct.SelectedMargin = p;
                             break;
+                        }
                     }
                 }
             }

@@ -212,9 +212,15 @@ namespace fenvavik.iDesk.Tests
         {
             using (Screen s = new Screen())
             {
-                iDeskPrintElementNew tile = s.Drop(Big)[0];
                 Choose(s, "10x15", 4, false);
+                Assert.Equal("B10", s.Controller.SelectedPrint.CodigoProducto);
+                Assert.StartsWith("10x15 Brillo Sin marco", s.View.lblTitle.Text);
+                Screen.Click(Size(s, "13x18"));
+                Assert.StartsWith("13x18 Brillo Sin marco", s.View.lblTitle.Text);
+                Screen.Click(Size(s, "10x15"));
+                iDeskPrintElementNew tile = s.Drop(Big)[0];
                 Assert.Equal("B10", tile.producto.CodigoProducto);
+                Assert.Contains(Money(0.30), s.View.lblTitle.Text);
                 Choose(s, "10x15", 2, true);
                 Assert.Equal("M10M", tile.producto.CodigoProducto);
 
@@ -414,8 +420,11 @@ namespace fenvavik.iDesk.Tests
                 s.Controller.Images = new Hashtable();
                 Assert.Equal(0, s.Controller.getAllElements());
                 Assert.Equal("0", s.View.LabelImages.Text);
+                Assert.Contains(Money(0), s.View.lblTitle.Text);
                 s.Controller.LanzaCargaElementos();
                 Assert.Null(s.Controller.Order.FrameList);
+                s.Drop(Big);
+                Assert.Equal(Money(0.65), s.View.LabelPrice.Text);
             }
         }
     }
