@@ -64,7 +64,7 @@ namespace fenvavik.iDesk.Tests
         /// <summary>Runs act, answering the modal message it opens; returns the message's text (null: none).</summary>
         static string Answering(Action act)
         {
-            string text = null;
+            List<string> texts = new List<string>();
             using (Timer t = new Timer())
             {
                 t.Interval = 50;
@@ -72,24 +72,17 @@ namespace fenvavik.iDesk.Tests
                 {
                     foreach (Form f in Application.OpenForms)
                     {
-                        if (!f.Modal)
-                            continue;
-                        Button first = null;
-                        foreach (Control c in f.Controls)
+                        if (f.Modal)
                         {
-                            if (c is Label)
-                                text = c.Text;
-                            else if (c is Button && first == null)
-                                first = (Button)c;
+                            Screen.Answer(f, 0, texts);
+                            return;
                         }
-                        first.PerformClick();
-                        return;
                     }
                 };
                 t.Start();
                 act();
             }
-            return text;
+            return texts.Count > 0 ? texts[0] : null;
         }
 
         static iDeskPrintChartControl2 Chart(ImageDisplayInfo idi, Hashtable prints, ProductAdjust[] adjusts)

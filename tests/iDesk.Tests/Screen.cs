@@ -132,17 +132,23 @@ namespace fenvavik.iDesk.Tests
                     picks = null;
                     return;
                 }
-                List<Button> buttons = new List<Button>();
-                foreach (Control c in f.Controls)
-                {
-                    if (c is Button)
-                        buttons.Add((Button)c);
-                    else if (c is Label)
-                        Messages.Add(c.Text);
-                }
-                buttons[answers.Count > 0 ? answers.Dequeue() : 0].PerformClick();
+                Answer(f, answers.Count > 0 ? answers.Dequeue() : 0, Messages);
                 return;
             }
+        }
+
+        /// <summary>Answers the message window f with its button (0 the first), adding its text to texts.</summary>
+        public static void Answer(Form f, int button, List<string> texts)
+        {
+            List<Button> buttons = new List<Button>();
+            foreach (Control c in f.Controls)
+            {
+                if (c is Button)
+                    buttons.Add((Button)c);
+                else if (c is Label)
+                    texts.Add(c.Text);
+            }
+            buttons[button].PerformClick();
         }
 
         /// <summary>Chooses a node of the folder tree as a click on it does.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml.Serialization;
 
@@ -25,17 +26,9 @@ namespace fenvavik.OrderModel
             NumberOfJobs = source.NumberOfJobs;
             OrderPriceAmount = source.OrderPriceAmount;
             if (source.FrameList != null)
-            {
-                FrameList = new Frame[source.FrameList.Length];
-                for (int i = 0; i < FrameList.Length; i++)
-                    FrameList[i] = source.FrameList[i].Clone();
-            }
+                FrameList = Array.ConvertAll(source.FrameList, f => f.Clone());
             if (source.JobList != null)
-            {
-                JobList = new Job[source.JobList.Length];
-                for (int i = 0; i < JobList.Length; i++)
-                    JobList[i] = source.JobList[i].Clone();
-            }
+                JobList = Array.ConvertAll(source.JobList, j => j.Clone());
         }
 
         public ulong OrderID { get; set; }
@@ -161,11 +154,7 @@ namespace fenvavik.OrderModel
         {
             Job job = (Job)MemberwiseClone();
             if (FramesJobList != null)
-            {
-                job.FramesJobList = new FramesJob[FramesJobList.Length];
-                for (int i = 0; i < FramesJobList.Length; i++)
-                    job.FramesJobList[i] = FramesJobList[i].Clone();
-            }
+                job.FramesJobList = Array.ConvertAll(FramesJobList, fj => fj.Clone());
             return job;
         }
     }
