@@ -523,7 +523,7 @@ namespace fenvavik.iDesk
         }
         private string LocaleSelect = "Seleccionar";
         private string LocaleDeleteImageButton = "Eliminar Imagen";
-        private string LocaleSubtotalPrice = "Subtotal Precio: {0:#.##}€";
+        private string LocaleSubtotalPrice = "Subtotal Precio: {0:0.00}€";
         private string LocaleSubtotalCopies = "Subtotal Copias: {0}";
         private string LocalePaper = "Papel";
         private string LocaleCopias = "Copias";
@@ -929,8 +929,8 @@ namespace fenvavik.iDesk
             }
         }
         /// <summary>
-        /// Runs CargarElementos on a worker thread, which adds controls to the panel from outside
-        /// the UI thread.
+        /// Runs CargarElementos on a worker thread, which hands each control to the UI thread to
+        /// add it to the panel.
         /// </summary>
         public void LanzaCargaElementos()
         {
@@ -947,8 +947,11 @@ namespace fenvavik.iDesk
         {
             foreach (iDeskPrintElementNew idf in elements.Values)
             {
-                view.pnlCopies.Controls.Add(idf);
-                view.pnlCopies.Refresh();
+                view.Invoke((MethodInvoker)delegate
+                {
+                    view.pnlCopies.Controls.Add(idf);
+                    view.pnlCopies.Refresh();
+                });
                 Thread.Sleep(2000);
             }
         }
@@ -1213,8 +1216,11 @@ namespace fenvavik.iDesk
                 }
             }
 
-            // When no tier contains numCopias, the first tier's price is returned, whatever its
-            // range.
+            // Above the last tier, whole batches of it are charged, as with a single tier; any
+            // other count that no tier contains gets the first tier's price.
+            Price last = rango[rango.Length - 1];
+            if (numCopias > last.PriceTo)
+                return (double.Parse(last.PriceValue) * (double)Math.Ceiling((double)numCopias / (double)last.PriceTo));
             return double.Parse(rango[0].PriceValue);
         }
         /// <summary>
@@ -2350,6 +2356,7 @@ namespace fenvavik.iDesk
                 {
                     CantidadCopiasPorProducto.Add(element.producto.CodigoProducto, totalcopies);
                 }
+                element.CopiasOld = element.Copias;
             }
             else
             {
@@ -2378,8 +2385,8 @@ namespace fenvavik.iDesk
                     view.pnlCopies.Controls.Add(element);
                     if (CantidadCopiasPorProducto.ContainsKey(element.producto.CodigoProducto))
                     {
-                        // NewSingleImageQuantityUpdate has already added this element's copies,
-                        // and here they are added again.
+                        // NewSingleImageQuantityUpdate has already added this element's copies
+                        // and set CopiasOld to them, so only a later change is added here.
                         CantidadCopiasPorProducto[element.producto.CodigoProducto] = (int)CantidadCopiasPorProducto[element.producto.CodigoProducto] + (element.Copias - element.CopiasOld);
                     }
                     else
@@ -2494,9 +2501,9 @@ namespace fenvavik.iDesk
                 if (productControl != null)
                 {
                     productControl.AddToProductList(print);
-                    // These flags end up reflecting only the last print added to the button.
-                    productControl.HasWithMargin = print.Border > 0;
-                    productControl.HasWithoutMargin = print.Border == 0;
+                    // The flags collect the margin variants of every print added to the button.
+                    productControl.HasWithMargin |= print.Border > 0;
+                    productControl.HasWithoutMargin |= print.Border == 0;
                 }
             }
         }
@@ -3099,9 +3106,9 @@ namespace fenvavik.iDesk
                 {
                     view.selectPicturesViewControl1.Paths = (string[])sel.ToArray(typeof(string));
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("");
+                    MessageBox.Show(ex.Message);
                 }
                 lastSelectedPath = path;
                 return;

@@ -357,8 +357,8 @@ namespace fenvavik.iDesk
 
 					b = "FILL";
 					// Every entry is checked, so with several "FILL" adjusts the last one wins;
-					// with none, ProdAdjust keeps its earlier value.
-					foreach (ProductAdjust a in m_adjust ) 
+					// with none, or no array set, ProdAdjust keeps its earlier value.
+					foreach (ProductAdjust a in m_adjust ?? new ProductAdjust[0] ) 
 					{
 						if (a.PaperAdjust == b)
 						{
@@ -382,7 +382,7 @@ namespace fenvavik.iDesk
 					string b;
 
 					b = "FILL";
-					foreach (ProductAdjust a in m_adjust ) 
+					foreach (ProductAdjust a in m_adjust ?? new ProductAdjust[0] ) 
 					{
 						if (a.PaperAdjust == b)
 						{

@@ -42,11 +42,7 @@ namespace fenvavik.iDesk
         public string LocaleSelect = "Seleccionar";
         public string LocaleDeleteImageButton = "Eliminar Imagen";
         public string LocaleModifyChart = "Modificar lista de productos";
-        /// <summary>
-        /// "#.##" prints no digit before the point for values under 1, so 0.5 shows as ".5€", and
-        /// it drops trailing zeros.
-        /// </summary>
-        public string LocaleSubtotalPrice = "Subtotal Precio: {0:#.##}€";
+        public string LocaleSubtotalPrice = "Subtotal Precio: {0:0.00}€";
         public string LocaleSubtotalCopies = "Subtotal Copias: {0}";
 
         public string LocalePaper = "Papel";
@@ -91,7 +87,7 @@ namespace fenvavik.iDesk
         public string LocalePaperSeda = "Seda";
         public string LocalePaperLuster = "Luster";
         public string LocalePaperDeepmate = "Deep mate";
-        public string LocalePaperHighgloss = "High loss";
+        public string LocalePaperHighgloss = "High gloss";
         public string LocalePaperMateseda = "Mate seda";
         public string LocalePaperMetalico = "Metalico";
         public string LocalePaperDuratrans = "Duratrans";

@@ -240,14 +240,15 @@ namespace fenvavik.iDesk.View
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only the designer container is disposed here; the two bitmaps loaded in Inicializar
-            // are not part of it.
+            // The designer container and the two bitmaps loaded in Inicializar are disposed here.
             if (disposing)
             {
                 if (components != null)
                 {
                     components.Dispose();
                 }
+                m_imageDes.Dispose();
+                m_imageSel.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -892,7 +893,7 @@ namespace fenvavik.iDesk.View
             // Runs once from Inicializar while the controls are still at their designer positions.
             m_rcGrid.Location = this.GridOrder.Location;
             m_rcGrid.Size = this.GridOrder.Size;
-            m_rcGrid.Location = this.panel.Location;
+            m_rcPanel.Location = this.panel.Location;
             m_rcPanel.Size = this.panel.Size;
             // These two values are the base that ModificarPosicion offsets from; they must be
             // captured before any layout pass moves the controls.

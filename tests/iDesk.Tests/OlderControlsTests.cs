@@ -245,6 +245,11 @@ namespace fenvavik.iDesk.Tests
                 tile.cmdEdit.PerformClick();
                 Assert.Same(tile, edited);
             }
+            iDeskPrintElement bare = new iDeskPrintElement(Picture(), NewPrint("B10", 0, "10x15"));
+            bare.OnModifySingleProduct += (e, n) => counts.Add(n);
+            using (Form f = Show(bare))
+                Screen.Click(Find<Control>(bare, "imaxAñadir"));
+            Assert.Equal(new[] { 1, 2, 1, 1 }, counts);
         }
 
         [Fact]

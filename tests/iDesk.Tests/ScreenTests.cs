@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using fenvavik.CommonControls;
 using fenvavik.OrderModel;
@@ -289,7 +290,7 @@ namespace fenvavik.iDesk.Tests
                 Assert.Equal(60 * 0.25, price(60, perCopy), 6);
                 Price[] batches = { Tier(enumBilling.Tramos, 1, 2, 5m), Tier(enumBilling.Tramos, 3, 5, 10m) };
                 Assert.Equal(10, price(4, batches), 6);
-                Assert.Equal(5, price(7, batches), 6);
+                Assert.Equal(20, price(7, batches), 6);
                 Assert.Equal(12, price(25, new[] { Tier(enumBilling.Tramos, 1, 10, 4m) }), 6);
                 prices.Remove(tile.producto.CodigoProducto);
                 tile.Copias = 3;
@@ -423,8 +424,18 @@ namespace fenvavik.iDesk.Tests
                 Assert.Contains(Money(0), s.View.lblTitle.Text);
                 s.Controller.LanzaCargaElementos();
                 Assert.Null(s.Controller.Order.FrameList);
-                s.Drop(Big);
+                iDeskPrintElementNew loaded = s.Drop(Big)[0];
                 Assert.Equal(Money(0.65), s.View.LabelPrice.Text);
+                s.View.pnlCopies.Controls.Remove(loaded);
+                int addedOn = 0;
+                s.View.pnlCopies.ControlAdded += (o, e) => addedOn = Thread.CurrentThread.ManagedThreadId;
+                s.Controller.LanzaCargaElementos();
+                for (int i = 0; i < 100 && addedOn == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, addedOn);
             }
         }
     }
