@@ -1277,7 +1277,7 @@ namespace fenvavik.iDesk
             if (folderBrowserDialog1.ShowDialog(this) == DialogResult.OK)
             {
                 // ahora recupero las imagenes
-                selectPicturesViewControl1.Paths = GetFiles(folderBrowserDialog1.SelectedPath.ToString());
+                selectPicturesViewControl1.Paths = GetFiles(folderBrowserDialog1.SelectedPath);
             }
         }
 

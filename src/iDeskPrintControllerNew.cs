@@ -194,15 +194,15 @@ namespace fenvavik.iDesk
                 //Estos los que tengo justo encima de las imágenes seleccionadas
                 view.selectPicturesViewControl1.BackColor = appearance.AppSelectPicturesBackColor.getColor();
                 view.selectPicturesViewControl1.BackColor2 = appearance.AppSelectPicturesBackColor2.getColor();
-                view.selectPicturesViewControl1.AppBackSelectionColor = (appearance.AppSelectPicturesBackSelectionColor.getColor());
-                view.selectPicturesViewControl1.AppInfoTextColor = (appearance.AppSelectPicturesInfoTextColor.getColor());
-                view.selectPicturesViewControl1.AppLineSelectionColor = (appearance.AppSelectPicturesLineSelectionColor.getColor());
-                view.selectPicturesViewControl1.AppNoPictureTextColor = (appearance.AppSelectPicturesNoPictureTextColor.getColor());
-                view.selectPicturesViewControl1.AppNormalPictureLineColor = (appearance.AppSelectPicturesNormalPictureLineColor.getColor());
-                view.selectPicturesViewControl1.AppSelectedBackColor1 = (appearance.AppSelectPicturesSelectedBackColor1.getColor());
-                view.selectPicturesViewControl1.AppSelectedBackColor2 = (appearance.AppSelectPicturesSelectedBackColor1.getColor());
-                view.selectPicturesViewControl1.AppSelectedBackTextColor = (appearance.AppSelectPicturesSelectedBackTextColor.getColor());
-                view.selectPicturesViewControl1.AppSelectedLineColor = (appearance.AppSelectPicturesSelectedLineColor.getColor());
+                view.selectPicturesViewControl1.AppBackSelectionColor = appearance.AppSelectPicturesBackSelectionColor.getColor();
+                view.selectPicturesViewControl1.AppInfoTextColor = appearance.AppSelectPicturesInfoTextColor.getColor();
+                view.selectPicturesViewControl1.AppLineSelectionColor = appearance.AppSelectPicturesLineSelectionColor.getColor();
+                view.selectPicturesViewControl1.AppNoPictureTextColor = appearance.AppSelectPicturesNoPictureTextColor.getColor();
+                view.selectPicturesViewControl1.AppNormalPictureLineColor = appearance.AppSelectPicturesNormalPictureLineColor.getColor();
+                view.selectPicturesViewControl1.AppSelectedBackColor1 = appearance.AppSelectPicturesSelectedBackColor1.getColor();
+                view.selectPicturesViewControl1.AppSelectedBackColor2 = appearance.AppSelectPicturesSelectedBackColor1.getColor();
+                view.selectPicturesViewControl1.AppSelectedBackTextColor = appearance.AppSelectPicturesSelectedBackTextColor.getColor();
+                view.selectPicturesViewControl1.AppSelectedLineColor = appearance.AppSelectPicturesSelectedLineColor.getColor();
                 //Estos son los de añadir / eliminar copias
                 view.btnIncrementCopies.Appearance.Image = TryLoadBitmap(appearance.AppBtnStyle1Image_More);
                 view.btnIncrementCopies.HotTrackAppearance.Image = TryLoadBitmap(appearance.AppBtnStyle1Image_More_ro);
@@ -638,7 +638,7 @@ namespace fenvavik.iDesk
                 try
                 {
 
-                    return new Bitmap(basedPath); ;
+                    return new Bitmap(basedPath);
                 }
                 catch
                 {
@@ -709,7 +709,7 @@ namespace fenvavik.iDesk
                 Hashtable newHash = OrdenarPrints(prints);
                 view.ComboPaper.Items.Clear();
                 for (int i = 0; i < newHash.Count; i++)
-                    view.ComboPaper.Items.Add((fenvavik.ProductModel.Products.Print)newHash[i]);
+                    view.ComboPaper.Items.Add(newHash[i]);
 
                 if (view.ComboPaper.Items.Count > 0)
                     view.ComboPaper.SelectedIndex = 0;
@@ -1094,7 +1094,7 @@ namespace fenvavik.iDesk
                 // count comes from the last ActualizarVistaDeTotalesElement run.
                 if (numCopiesTotalAllProducts < 1)
                 {
-                    Message.ShowMessage(view, localization.LocaleNoQuantity, MessageType.OK, (string)localization.LocaleAceptar);
+                    Message.ShowMessage(view, localization.LocaleNoQuantity, MessageType.OK, localization.LocaleAceptar);
                     return;
                 }
                 onButtonRight1(sender, args);
@@ -1188,10 +1188,10 @@ namespace fenvavik.iDesk
                 return 0;
             if (rango.Length == 1)
             {
-                minRange = (int)rango[0].PriceFrom;
-                maxRange = (int)rango[0].PriceTo;
+                minRange = rango[0].PriceFrom;
+                maxRange = rango[0].PriceTo;
                 if (numCopias > maxRange)
-                    return (double.Parse(rango[0].PriceValue) * (double)Math.Ceiling((double)numCopias / (double)maxRange));
+                    return (double.Parse(rango[0].PriceValue) * Math.Ceiling((double)numCopias / (double)maxRange));
                 else
                     return double.Parse(rango[0].PriceValue);
             }
@@ -1200,8 +1200,8 @@ namespace fenvavik.iDesk
             {
                 if (numCopias >= rango[i].PriceFrom && numCopias <= rango[i].PriceTo)
                 {
-                    minRange = (int)rango[i].PriceFrom;
-                    maxRange = (int)rango[i].PriceTo;
+                    minRange = rango[i].PriceFrom;
+                    maxRange = rango[i].PriceTo;
                     // Reached only after the range test above has already required numCopias <=
                     // PriceTo, so within the loop the tier price is returned unchanged.
                     if (numCopias > maxRange)
@@ -1209,7 +1209,7 @@ namespace fenvavik.iDesk
                         int r = maxRange - minRange;
                         if (r == 0)
                             r = 1;
-                        return (double.Parse(rango[i].PriceValue) * (double)Math.Ceiling((double)numCopias / (double)r));
+                        return (double.Parse(rango[i].PriceValue) * Math.Ceiling((double)numCopias / (double)r));
                     }
                     else
                         return double.Parse(rango[i].PriceValue);
@@ -1220,7 +1220,7 @@ namespace fenvavik.iDesk
             // other count that no tier contains gets the first tier's price.
             Price last = rango[rango.Length - 1];
             if (numCopias > last.PriceTo)
-                return (double.Parse(last.PriceValue) * (double)Math.Ceiling((double)numCopias / (double)last.PriceTo));
+                return (double.Parse(last.PriceValue) * Math.Ceiling((double)numCopias / (double)last.PriceTo));
             return double.Parse(rango[0].PriceValue);
         }
         /// <summary>
@@ -2442,8 +2442,8 @@ namespace fenvavik.iDesk
                 if (ctrl is PrintProductNew)
                 {
                     p=(PrintProductNew)ctrl;
-                    (((PrintProductNew)ctrl)).Selected = true;
-                    OnProductSelected((PrintProductNew)ctrl, new ProductSelectArgs(true));
+                    p.Selected = true;
+                    OnProductSelected(p, new ProductSelectArgs(true));
                     break;
                 }
             }
@@ -2486,10 +2486,10 @@ namespace fenvavik.iDesk
                 else
                 {
                     productControl = new PrintProductNew();
-                    productControl.ProductImage = (Bitmap)TryLoadBitmap(strNormalProduct);
-                    productControl.ProductImageSelected = (Bitmap)TryLoadBitmap(strSelectedProduct);
-                    productControl.ProductImageFilled = (Bitmap)TryLoadBitmap(strFillProduct);
-                    productControl.ProductImageSelectedFilled = (Bitmap)TryLoadBitmap(strSelectedFillProduct);
+                    productControl.ProductImage = TryLoadBitmap(strNormalProduct);
+                    productControl.ProductImageSelected = TryLoadBitmap(strSelectedProduct);
+                    productControl.ProductImageFilled = TryLoadBitmap(strFillProduct);
+                    productControl.ProductImageSelectedFilled = TryLoadBitmap(strSelectedFillProduct);
                     productControl.ProductDescription = print.Descripcion;
                     productControl.ProductBorder = -1; //No me vale para nada si esto se ejecuta por primera vez
                     productControl.ProductPaperType = -1;
@@ -2520,7 +2520,7 @@ namespace fenvavik.iDesk
             foreach (fenvavik.ProductModel.Products.Print print in prints.Values)
             {
                 // One margin button per distinct Border value; 0 means no margin.
-                string strUniqueDescription = string.Format("{0}", print.Border); ;
+                string strUniqueDescription = string.Format("{0}", print.Border);
                 PrintProductNew productPrint = null;
                 if (productos.ContainsKey(strUniqueDescription))
                 {
@@ -2532,8 +2532,8 @@ namespace fenvavik.iDesk
 
                     string strNormalImage = print.Border == 0 ? strFileName_NoMargin : strFileName_WithMargin;
                     string strSelectedImage = print.Border == 0 ? strFileName_NoMargin_Selected : strFileName_WithMargin_Selected;
-                    productPrint.ProductImage = (Bitmap)TryLoadBitmap(strNormalImage);
-                    productPrint.ProductImageSelected = (Bitmap)TryLoadBitmap(strSelectedImage);
+                    productPrint.ProductImage = TryLoadBitmap(strNormalImage);
+                    productPrint.ProductImageSelected = TryLoadBitmap(strSelectedImage);
                     productPrint.ProductDescription = GetMarginString(print.Border);
                     productPrint.ProductBorder = print.Border;
                     productPrint.ProductPaperType = -1;
@@ -2566,8 +2566,8 @@ namespace fenvavik.iDesk
                 else
                 {
                     productPrint = new PrintProductNew();
-                    productPrint.ProductImageSelected = (Bitmap)TryLoadBitmap(strFileName_selected);
-                    productPrint.ProductImage = (Bitmap)TryLoadBitmap(strFileName);
+                    productPrint.ProductImageSelected = TryLoadBitmap(strFileName_selected);
+                    productPrint.ProductImage = TryLoadBitmap(strFileName);
                     productPrint.ProductDescription = GetPrintString((enumPaperSurfaces)print.IdPapel);
                     productPrint.ProductBorder = -1;
                     productPrint.ProductPaperType = print.IdPapel;
@@ -2662,7 +2662,7 @@ namespace fenvavik.iDesk
         private void OnProductSelected(PrintProductNew sender, ProductSelectArgs e)
         {
             UnselectPanelProducts(sender, view.pnlProducts);
-            PrintProductNew prod = (PrintProductNew)sender;
+            PrintProductNew prod = sender;
             if (prod != null)
             {
                 if (e != null)
@@ -2910,7 +2910,7 @@ namespace fenvavik.iDesk
                     if (c is PrintProductNew && ((PrintProductNew)c).Active)
                     {
                         ((PrintProductNew)c).Selected = true;
-                        view.ultraDropDownButton1.Tag = (PrintProductNew)c;
+                        view.ultraDropDownButton1.Tag = c;
                         SelectedProduct.SelectedType = (PrintProductNew)c;
                         view.ultraDropDownButton1.Text = ((PrintProductNew)c).ProductDescription;
                         break;
@@ -2983,7 +2983,7 @@ namespace fenvavik.iDesk
                     if (c is PrintProductNew && ((PrintProductNew)c).Active)
                     {
                         ((PrintProductNew)c).Selected = true;
-                        view.ultraDropDownButton2.Tag = (PrintProductNew)c;
+                        view.ultraDropDownButton2.Tag = c;
                         SelectedProduct.SelectedMargin = (PrintProductNew)c;
                         view.ultraDropDownButton2.Text = ((PrintProductNew)c).ProductDescription;
                         break;
@@ -3200,7 +3200,7 @@ namespace fenvavik.iDesk
                 }
                 idi.Id = max + 1;
                 selectedPictures.Add(idi.Id, idi);
-                el.Copias = (int)this.defaultnumberofcopies;
+                el.Copias = this.defaultnumberofcopies;
                 SetPrintElementAppearance(el);
                 el.OnModifySingleProduct += new iDeskPrintElementNew.ONModifySingleProduct(temp2_OnModifySingleProduct);
                 el.OnChangeProductCopies += new iDeskPrintElementNew.ONModifyProduct(temp2_OnChangeProductCopies);
@@ -3228,7 +3228,7 @@ namespace fenvavik.iDesk
                 p = new PrintChart(idi);
 
                 PrintCharts.Add(idi.Id, p);
-                NewSingleImageQuantityUpdate(el, (int)defaultnumberofcopies);
+                NewSingleImageQuantityUpdate(el, defaultnumberofcopies);
                 count++;
 
                 if (onSetImageProgress != null)
@@ -3242,7 +3242,7 @@ namespace fenvavik.iDesk
 
             // The quality check runs after all images have been registered and removes the
             // rejected ones again.
-            NewImagesResolutionCheck(elements, (int)defaultnumberofcopies);
+            NewImagesResolutionCheck(elements, defaultnumberofcopies);
             ActualizarCantides(false);
             if (onNewItemsDroped != null)
                 onNewItemsDroped(elements);

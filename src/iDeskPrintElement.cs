@@ -365,7 +365,7 @@ namespace fenvavik.iDesk
 							this.ajuste = a;
 						}
 					}
-					OnModifySingleProduct( this, int.Parse( this.txtCopias.Text.ToString()) );
+					OnModifySingleProduct( this, int.Parse( this.txtCopias.Text) );
 				}
 			}
 		}
@@ -389,7 +389,7 @@ namespace fenvavik.iDesk
 							this.ajuste = a;
 						}
 					}
-					OnModifySingleProduct( this, int.Parse( this.txtCopias.Text.ToString()) );
+					OnModifySingleProduct( this, int.Parse( this.txtCopias.Text) );
 				}
 			}
 		}

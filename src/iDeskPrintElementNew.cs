@@ -308,8 +308,8 @@ namespace fenvavik.iDesk
 
 			// The image size is taken from the raster loaded in the constructor, so Image must not
 			// be null at this point.
-			this.ctrlImageView.ImageWidth = (int) this.ctrlImageView.Image.Width;
-			this.ctrlImageView.ImageHeight = (int) this.ctrlImageView.Image.Height;
+			this.ctrlImageView.ImageWidth = this.ctrlImageView.Image.Width;
+			this.ctrlImageView.ImageHeight = this.ctrlImageView.Image.Height;
 
 			this.ctrlImageView.ActivatePaperRegion = true;
 			// UpdateProperties must run before MayPrint and GetCanFillFit are read, so both
@@ -721,7 +721,7 @@ namespace fenvavik.iDesk
 				
 				if( this.OnModifySingleProduct != null )
 				{
-					this.OnModifySingleProduct ( this , int.Parse ( txtCopias.Text.ToString () ));
+					this.OnModifySingleProduct ( this , int.Parse ( txtCopias.Text ));
 				}
 
 			}
@@ -737,7 +737,7 @@ namespace fenvavik.iDesk
 
 				if( this.OnModifySingleProduct != null )
 				{
-					this.OnModifySingleProduct ( this , int.Parse ( txtCopias.Text.ToString () ) ) ;
+					this.OnModifySingleProduct ( this , int.Parse ( txtCopias.Text ) ) ;
 				}
 			}
 		}

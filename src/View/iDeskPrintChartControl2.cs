@@ -924,7 +924,7 @@ namespace fenvavik.iDesk.View
                 }
                 for (int i = temp.Count - 1; i > -1; i--)
                 {
-                    cmbPapel.Items.Add((Print)temp[i]);
+                    cmbPapel.Items.Add(temp[i]);
                 }
                 actualized = true;
             }
@@ -949,7 +949,7 @@ namespace fenvavik.iDesk.View
             Hashtable copiar = new Hashtable();
             foreach (Print print in des.Values)
             {
-                copiar.Add(((Product)print).Orden, print);
+                copiar.Add(print.Orden, print);
             }
             return copiar;
         }
