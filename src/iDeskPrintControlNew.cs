@@ -1518,8 +1518,7 @@ namespace fenvavik.iDesk
                 // list if everything failed and the list was empty.
                 if (itemsAdded.Count > 0)
                 {
-                    string[] itemsAdded2 = (string[])itemsAdded.ToArray(typeof(string));
-                    selectPicturesViewControl1.Paths = itemsAdded2;
+                    selectPicturesViewControl1.Paths = (string[])itemsAdded.ToArray(typeof(string));
                 }
             }
         }

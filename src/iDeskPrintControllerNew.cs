@@ -1255,10 +1255,9 @@ namespace fenvavik.iDesk
         private bool CorrectFormatImageDisplayInfo(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print)
         {
             bool res = false;
-            ImageDisplayInfo idi2 = idi;
-            if (idi2 != null)
+            if (idi != null)
             {
-                res = ImageProcessing.HasEnoughQualityStatic(idi2.Width,idi2.Height, print.ErrDPI, print.Width, print.Height);
+                res = ImageProcessing.HasEnoughQualityStatic(idi.Width,idi.Height, print.ErrDPI, print.Width, print.Height);
             }
             return res;
         }
@@ -1452,8 +1451,7 @@ namespace fenvavik.iDesk
         }
         private void ActualizarPrintChart(Hashtable productos)
         {
-            Hashtable charts;
-            charts = new Hashtable();
+            Hashtable charts = new Hashtable();
             if (productos == null || productos.Count == 0)
                 throw new ArgumentException("productos is null or 0");
             if (PrintCharts == null || PrintCharts.Count == 0)
@@ -2178,8 +2176,7 @@ namespace fenvavik.iDesk
 
         private void uCheckAll_Click(object sender, EventArgs e)
         {
-            bool selectAll = false;
-            selectAll = !m_SelectedAll;
+            bool selectAll = !m_SelectedAll;
             m_SelectedAll = selectAll;
             //Resetea el Hashtable que almacenará las imágenes seleccionadas
             if (selectedPictures != null)
@@ -2317,7 +2314,7 @@ namespace fenvavik.iDesk
                 {
                     CantidadCopiasPorProducto.Add(element.producto.CodigoProducto, element.Copias);
                 }
-                ActiveImages.Add(new PrintChart(element.idi).ImageInfo.Name);
+                ActiveImages.Add(element.idi.Name);
             }
             else
             {
@@ -2343,11 +2340,9 @@ namespace fenvavik.iDesk
         private void NewSingleImageQuantityUpdate(iDeskPrintElementNew element, int cantidad)
         {
             int totalcopies = 0;
-            int TempCantidad = 0;
-            TempCantidad = cantidad;
             if (CorrectFormatElement(element))
             {
-                totalcopies = ((PrintChart)PrintCharts[element.idi.Id]).AddPrintProduct(element.producto, element.ProdAdjust, TempCantidad);
+                totalcopies = ((PrintChart)PrintCharts[element.idi.Id]).AddPrintProduct(element.producto, element.ProdAdjust, cantidad);
                 if (CantidadCopiasPorProducto.ContainsKey(element.producto.CodigoProducto))
                 {
                     CantidadCopiasPorProducto[element.producto.CodigoProducto] = (int)CantidadCopiasPorProducto[element.producto.CodigoProducto] + totalcopies;
@@ -2378,7 +2373,6 @@ namespace fenvavik.iDesk
             MessageType msgType = MessageType.OK;
             foreach (iDeskPrintElementNew element in pelements)
             {
-                PrintChart p = new PrintChart(element.idi);
                 if (CorrectFormatElement(element))
                 {
                     elements.Add(element.idi.Id, element);
@@ -2393,16 +2387,16 @@ namespace fenvavik.iDesk
                     {
                         CantidadCopiasPorProducto.Add(element.producto.CodigoProducto, element.Copias);
                     }
-                    ActiveImages.Add(p.ImageInfo.Name);
+                    ActiveImages.Add(element.idi.Name);
                 }
                 else
                 {
                     bImageAdded = false;
-                    NonActiveImages.Add(p.ImageInfo.Name);
+                    NonActiveImages.Add(element.idi.Name);
                     if (images.ContainsKey(element.idi.Id))
                         images.Remove(element.idi.Id);
                     PrintCharts.Remove(element.idi.Id);
-                    charpoint = charpoint + Environment.NewLine + p.ImageInfo.Name;
+                    charpoint = charpoint + Environment.NewLine + element.idi.Name;
                     element.Copias = 0;
                 }
             }

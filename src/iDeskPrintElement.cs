@@ -353,14 +353,11 @@ namespace fenvavik.iDesk
 				// Without a subscriber the count still changes, but ProdAdjust is not updated.
 				if (OnModifySingleProduct != null)
 				{
-					string b;
-
-					b = "FILL";
 					// Every entry is checked, so with several "FILL" adjusts the last one wins;
 					// with none, or no array set, ProdAdjust keeps its earlier value.
 					foreach (ProductAdjust a in m_adjust ?? new ProductAdjust[0] ) 
 					{
-						if (a.PaperAdjust == b)
+						if (a.PaperAdjust == "FILL")
 						{
 							this.ajuste = a;
 						}
@@ -379,12 +376,9 @@ namespace fenvavik.iDesk
 				this.txtCopias.Text = Cantidad.ToString();
 				if (OnModifySingleProduct != null)
 				{
-					string b;
-
-					b = "FILL";
 					foreach (ProductAdjust a in m_adjust ?? new ProductAdjust[0] ) 
 					{
-						if (a.PaperAdjust == b)
+						if (a.PaperAdjust == "FILL")
 						{
 							this.ajuste = a;
 						}

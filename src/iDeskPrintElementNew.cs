@@ -312,12 +312,11 @@ namespace fenvavik.iDesk
 			this.ctrlImageView.ImageHeight = this.ctrlImageView.Image.Height;
 
 			this.ctrlImageView.ActivatePaperRegion = true;
-			// UpdateProperties must run before MayPrint and GetCanFillFit are read, so both
-			// answers reflect the values set above.
+			// UpdateProperties must run before GetCanFillFit is read, so its answer reflects the
+			// values set above.
 			this.ctrlImageView.UpdateProperties ();
 			this.ctrlImageView.Update ();
 
-			bool MayPrint = this.ctrlImageView.MayPrint;
 			bool CanFillFit = this.ctrlImageView.GetCanFillFit( this.idi.Width , this.idi.Height  );
 
 			// Both buttons share one rule: they are shown only if the photo can be filled or

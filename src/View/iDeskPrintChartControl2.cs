@@ -1064,8 +1064,6 @@ namespace fenvavik.iDesk.View
             // Starts closed; the grid has no rows yet, so it is hidden too.
             EditProduct(false);
             UpdateSubtotals();
-            System.Reflection.Assembly assem = System.Reflection.Assembly.GetExecutingAssembly();
-            string[] nombres = assem.GetManifestResourceNames();
             // The resource names must match exactly; if one is missing, GetManifestResourceStream
             // returns null and the Bitmap constructor throws, so construction fails.
             m_imageDes = new System.Drawing.Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("fenvavik.iDesk.Imagenes.controldesc.jpg"));
@@ -1111,7 +1109,7 @@ namespace fenvavik.iDesk.View
             this.subtotalCopies += copies;
             this.subtotalPrice += price;
             UpdateSubtotals();
-            int fila = this.DataSourceOrder.Rows.Add(valor).Index;
+            this.DataSourceOrder.Rows.Add(valor);
             // Re-runs the layout so the grid height follows the new row count.
             EditProduct(m_edit);
             return 1;
