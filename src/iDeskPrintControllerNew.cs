@@ -1507,7 +1507,7 @@ namespace fenvavik.iDesk
         }
         #endregion
         #region Panel de la derecha
-        private void temp_DeletePicture(ImageDisplayInfo idi)
+        private void chart_DeletePicture(ImageDisplayInfo idi)
         {
             if (PrintCharts == null || PrintCharts.Count == 0)
                 throw new ArgumentException("PrintCharts is null or 0");
@@ -1570,7 +1570,7 @@ namespace fenvavik.iDesk
             ActualizarVistaDeTotales();
         }
 
-        private void temp_ModifyChart(object sender, EventArgs e)
+        private void chart_ModifyChart(object sender, EventArgs e)
         {
         }
 
@@ -1594,7 +1594,7 @@ namespace fenvavik.iDesk
                         if (bActualizar)
                             idpc.Copias = (int)view.Copies.Value;
                         activeImages.Add(idpc.idi.Name);
-                        temp2_OnChangeProductCopies(idpc.idi, idpc.producto, idpc.ProdAdjust, idpc.Copias);
+                        element_OnChangeProductCopies(idpc.idi, idpc.producto, idpc.ProdAdjust, idpc.Copias);
                     }
                     else
                     {
@@ -1631,14 +1631,14 @@ namespace fenvavik.iDesk
         /// <summary>
         /// Keyed by image Id, so selecting twice has no effect.
         /// </summary>
-        private void temp_SelectPicture(ImageDisplayInfo idi)
+        private void chart_SelectPicture(ImageDisplayInfo idi)
         {
             if (!selectedPictures.ContainsKey(idi.Id))
             {
                 selectedPictures.Add(idi.Id, idi);
             }
         }
-        private void temp_UnSelectPicture(ImageDisplayInfo idi)
+        private void chart_UnSelectPicture(ImageDisplayInfo idi)
         {
             if (selectedPictures.ContainsKey(idi.Id))
             {
@@ -1843,20 +1843,20 @@ namespace fenvavik.iDesk
             // Job prices are recomputed here from each job's total PrintsRequested, so tiers apply
             // to a product's whole quantity and not per frame; the prods_price cache above does
             // not affect the result.
-            foreach (fenvavik.OrderModel.Job pInternArray in listaJobs)
+            foreach (fenvavik.OrderModel.Job job in listaJobs)
             {
-                CurrentPrice = GetPrice(pInternArray.LocalProductCode, pInternArray.PrintsRequested, out bTramos);
-                if (prices[pInternArray.LocalProductCode] != null)
+                CurrentPrice = GetPrice(job.LocalProductCode, job.PrintsRequested, out bTramos);
+                if (prices[job.LocalProductCode] != null)
                 {
                     // This overwrites the escala field, so getPrimerTramo afterwards reflects the
                     // last job priced here.
-                    escala = (Price[])prices[pInternArray.LocalProductCode];
+                    escala = (Price[])prices[job.LocalProductCode];
                     // Tramos prices are already batch totals; per-copy rates are multiplied by the
                     // copies requested.
                     if (escala[0].BillingMode == enumBilling.Tramos)
-                        pInternArray.JobPriceAmount = CurrentPrice;
+                        job.JobPriceAmount = CurrentPrice;
                     else
-                        pInternArray.JobPriceAmount = CurrentPrice * pInternArray.PrintsRequested;
+                        job.JobPriceAmount = CurrentPrice * job.PrintsRequested;
                 }
 
             }
@@ -2113,7 +2113,7 @@ namespace fenvavik.iDesk
         #endregion
 
         #region Eventos de los productos
-        private void temp_OnModifyProduct(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print papel, ProductAdjust ajuste, int cantidad)
+        private void chart_OnModifyProduct(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print papel, ProductAdjust ajuste, int cantidad)
         {
             string strError = ""; //Mi mensage de error
             bool bImageAdded = false; //En caso de que se agregue una imagen
@@ -2149,7 +2149,7 @@ namespace fenvavik.iDesk
                 Message.ShowMessage(view, strError, MessageType.OK, localization.LocaleYes);
             }
         }
-        private void temp_OnDeleteProduct(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print papel, ProductAdjust ajuste)
+        private void chart_OnDeleteProduct(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print papel, ProductAdjust ajuste)
         {
             int t = 0;
             if (PrintCharts == null)
@@ -2207,7 +2207,7 @@ namespace fenvavik.iDesk
         /// The difference returned by ModPrintProduct is added to the product total only when the
         /// product is already counted; otherwise no entry is created.
         /// </summary>
-        private void temp_OnChangeProductCopies(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print, ProductAdjust ajuste, int cantidad)
+        private void chart_OnChangeProductCopies(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print, ProductAdjust ajuste, int cantidad)
         {
             if (PrintCharts == null)
                 return;
@@ -2222,7 +2222,7 @@ namespace fenvavik.iDesk
             ActualizarVistas(print, false);
             ActualizarVistaDeTotales();
         }
-        private void temp2_OnChangeProductCopies(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print, ProductAdjust ajuste, int cantidad)
+        private void element_OnChangeProductCopies(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print, ProductAdjust ajuste, int cantidad)
         {
             if (PrintCharts == null)
                 return;
@@ -2290,11 +2290,11 @@ namespace fenvavik.iDesk
                 }
             }
         }
-        private void temp2_OnModifyProduct(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print, ProductAdjust ajuste, int cantidad)
+        private void element_OnModifyProduct(ImageDisplayInfo idi, fenvavik.ProductModel.Products.Print print, ProductAdjust ajuste, int cantidad)
         {
         }
 
-        private void temp2_OnModifySingleProduct(iDeskPrintElementNew element, int cantidad)
+        private void element_OnModifySingleProduct(iDeskPrintElementNew element, int cantidad)
         {
             bool bImageAdded = false;
             ArrayList ActiveImages = new ArrayList();
@@ -2369,7 +2369,7 @@ namespace fenvavik.iDesk
             ArrayList ActiveImages = new ArrayList();
             ArrayList NonActiveImages = new ArrayList();
             string strMessage = "";
-            string charpoint = "";
+            string strNonActiveImages = "";
             MessageType msgType = MessageType.OK;
             foreach (iDeskPrintElementNew element in pelements)
             {
@@ -2396,7 +2396,7 @@ namespace fenvavik.iDesk
                     if (images.ContainsKey(element.idi.Id))
                         images.Remove(element.idi.Id);
                     PrintCharts.Remove(element.idi.Id);
-                    charpoint = charpoint + Environment.NewLine + element.idi.Name;
+                    strNonActiveImages = strNonActiveImages + Environment.NewLine + element.idi.Name;
                     element.Copias = 0;
                 }
             }
@@ -2406,11 +2406,11 @@ namespace fenvavik.iDesk
                 return;
             }
             msgType = MessageType.OK;
-            strMessage = localization.LocaleNoQualityAll + Environment.NewLine + charpoint;
+            strMessage = localization.LocaleNoQualityAll + Environment.NewLine + strNonActiveImages;
             Message.ShowMessage(view, strMessage, msgType, localization.LocaleAccept);
         }
 
-        private void temp2_OnEditClick(iDeskPrintElementNew element)
+        private void element_OnEditClick(iDeskPrintElementNew element)
         {
             if (onElementEditClick != null)
             {
@@ -3196,12 +3196,12 @@ namespace fenvavik.iDesk
                 selectedPictures.Add(idi.Id, idi);
                 el.Copias = this.defaultnumberofcopies;
                 SetPrintElementAppearance(el);
-                el.OnModifySingleProduct += new iDeskPrintElementNew.ONModifySingleProduct(temp2_OnModifySingleProduct);
-                el.OnChangeProductCopies += new iDeskPrintElementNew.ONModifyProduct(temp2_OnChangeProductCopies);
+                el.OnModifySingleProduct += new iDeskPrintElementNew.ONModifySingleProduct(element_OnModifySingleProduct);
+                el.OnChangeProductCopies += new iDeskPrintElementNew.ONModifyProduct(element_OnChangeProductCopies);
                 el.Prints = prints;
                 el.Ajustes = adjust;
                 el.Idioma = this.localization;
-                el.OnEditClick += new iDeskPrintElementNew.ONEditClick(temp2_OnEditClick);
+                el.OnEditClick += new iDeskPrintElementNew.ONEditClick(element_OnEditClick);
                 el.ScreenPath = this.workPath + "\\" + idi.Name;
                 el.AllowUserManualAdjust = this.allowUserManualAdjust;
                 el.ProdAdjust.PaperAdjust = this.DefaultPrintAdjustMode;

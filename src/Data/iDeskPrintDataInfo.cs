@@ -95,7 +95,7 @@ namespace fenvavik.iDesk.Data
 		/// <returns>Devuele la cantidad de copias añadidas</returns>
 		public int AddPrintProduct(Print print, ProductAdjust ajuste, int copias) {
 		    PrintProduct pp;	
-            string PressCode = "";
+            string key = "";
 
 			if (m_hashtable == null) {
 				m_hashtable = new Hashtable();
@@ -104,14 +104,14 @@ namespace fenvavik.iDesk.Data
 			pp = new PrintProduct(print, ajuste, copias);
 			// The key joins the product code and the adjust, so product "A" with adjust "X"
 			// becomes "A_X". The same product with two adjusts gives two entries.
-			PressCode = print.CodigoProducto + "_" + ajuste.PaperAdjust;
+			key = print.CodigoProducto + "_" + ajuste.PaperAdjust;
 			
 			// A duplicate key does not add a second entry. It overwrites the copy count and
 			// returns the difference instead of the copies passed in.
-			if (m_hashtable.ContainsKey(PressCode)) {
+			if (m_hashtable.ContainsKey(key)) {
 				return ModPrintProduct(print, ajuste, copias);
 			} else {
-				m_hashtable.Add(PressCode, pp);
+				m_hashtable.Add(key, pp);
 			}
 			return copias;
 		}

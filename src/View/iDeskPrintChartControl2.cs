@@ -84,7 +84,7 @@ namespace fenvavik.iDesk.View
         /// </summary>
         private string localeSubtotalCopies = "Subtotal Copias: {0}";
         //fin subtotales
-        private string m_srtEliminar = "";
+        private string m_strEliminar = "";
         /// <summary>
         /// Enables/disables the product edition
         /// </summary>
@@ -1035,7 +1035,7 @@ namespace fenvavik.iDesk.View
                 localeSubtotalCopies = m_Dicionary.LocaleSubtotalCopies;
                 // Read by AddDataToChart for each new row's button text; rows added earlier keep
                 // their old text.
-                m_srtEliminar = m_Dicionary.LocaleEliminar;
+                m_strEliminar = m_Dicionary.LocaleEliminar;
                 // The column keys must match the ones declared in InitializeComponent; indexing a
                 // missing key throws.
                 this.GridOrder.DisplayLayout.Bands[0].Columns["Price"].Header.Caption = m_Dicionary.LocalePrecio;
@@ -1104,7 +1104,7 @@ namespace fenvavik.iDesk.View
             // number.
             valor[3] = string.Format("{0}€", price.ToString(System.Globalization.CultureInfo.InvariantCulture));
             valor[4] = adjust;
-            valor[5] = m_srtEliminar;
+            valor[5] = m_strEliminar;
             // Subtotals only grow here; only DeleteAll sets them back to zero.
             this.subtotalCopies += copies;
             this.subtotalPrice += price;
@@ -1241,16 +1241,16 @@ namespace fenvavik.iDesk.View
         {
             Print print = null;
             ProductAdjust ajuste = null;
-            string srtPapel = "";
-            string srtAjuste = "";
+            string strPapel = "";
+            string strAjuste = "";
             // Only the Eliminar2 button column reacts. The row stays in the grid; the host
             // receives the print and adjust and decides what to do.
             if (e.Cell.Column.Key == "Eliminar2")
             {
-                srtAjuste = (string)e.Cell.Row.Cells["Adjust"].Value;
-                srtPapel = (string)e.Cell.Row.Cells["Paper"].Value;
-                print = this.ObtenerPrint(srtPapel);
-                ajuste = this.ObtenerAjuste(srtAjuste);
+                strAjuste = (string)e.Cell.Row.Cells["Adjust"].Value;
+                strPapel = (string)e.Cell.Row.Cells["Paper"].Value;
+                print = this.ObtenerPrint(strPapel);
+                ajuste = this.ObtenerAjuste(strAjuste);
                 // If either text matches nothing in the current lists, the click is silently
                 // ignored.
                 if (print != null && ajuste != null)
