@@ -16,7 +16,7 @@ using Xunit;
 
 namespace fenvavik.iDesk.Tests
 {
-    /// <summary>The older controls (jobs 14 to 18), created and joined as a host program would.</summary>
+    /// <summary>The older controls, created and joined as a host program would.</summary>
     public class OlderControlsTests
     {
         static readonly ProductAdjust Fill = new ProductAdjust("FILL"), BestFit = new ProductAdjust("BESTFIT");

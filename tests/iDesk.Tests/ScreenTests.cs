@@ -15,7 +15,7 @@ using Xunit;
 
 namespace fenvavik.iDesk.Tests
 {
-    /// <summary>The print-order screen's jobs, through the controller as the program's start builds it.</summary>
+    /// <summary>The print-order screen, through the controller as the program's start builds it.</summary>
     public class ScreenTests
     {
         // Pixel sizes against the catalogue's 150 DPI minimum: Big fits every print, Medium the
