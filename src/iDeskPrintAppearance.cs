@@ -226,10 +226,6 @@ namespace fenvavik.iDesk
 
         
         private string panelInfoImages;
-        /// <summary>
-        /// The blank line between the attributes and the property is harmless; the attributes still
-        /// apply to PanelInfoImages.
-        /// </summary>
         [Browsable(true), Bindable(true)]
         [EditorAttribute(typeof(RelativeFileNameEditor), typeof(UITypeEditor))]
         [DescriptionAttribute("")]

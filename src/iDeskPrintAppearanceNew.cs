@@ -27,12 +27,6 @@ namespace fenvavik.iDesk
             get { return appPrintElementBorderColor; }
             set { appPrintElementBorderColor = value; }
         }
-        /// <summary>
-        /// The field is declared after the property that uses it; field initializers still run
-        /// before any constructor body, so the getter never sees the field before it is set.
-        /// FromArgb(255, 0, 0) is the three-argument form, which means opaque red with an alpha of
-        /// 255.
-        /// </summary>
         private SerializableColor appPrintElementBorderColor =
             new SerializableColor(Color.FromArgb(255, 0, 0));
 
